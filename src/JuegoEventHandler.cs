@@ -171,7 +171,7 @@ public class JuegoEventHandler : MonoBehaviour, IVirtualButtonEventHandler {
 	/// </summary>
 	public void OnButtonReleased(VirtualButtonAbstractBehaviour vb)
 	{
-		Debug.Log("OnButtonPressed::" + vb.VirtualButtonName);
+		Debug.Log("OnButtonReleased::" + vb.VirtualButtonName);
 		switch(vb.VirtualButtonName)
 		{
 			case "TeclaMaderaBien":
