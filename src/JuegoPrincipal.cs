@@ -365,6 +365,11 @@ combo=0;
 		// exclusions.
 		cerrojosActivos.Add(0);
 
+		//apagamos los botones que quedaran activos de la partida anterior
+		for (int i = 1; i <= 5; i++) {
+			GameObject.Find ("ImageTarget").GetComponent<ControlBotones> ().desactivarBoton (i);
+		}
+
 		//desactivamos las animaciones
 		GameObject.Find ("ImageTarget").GetComponent<Animaciones>().desactivarTodasAnimaciones();
 		//desactivamos los cerrojos
