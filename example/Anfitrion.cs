@@ -125,10 +125,10 @@ public class Anfitrion
                 pantalla.Append($"\n  {texto}: {GameObject.Find(texto).GetComponent<TextMesh>().text}");
             }
             pantalla.Append("\n  Botón de la aplicación: " + (objetivo.GetComponent<InicializarJuego>().botonesAplicacion[0].activeSelf ? "visible" : "oculto"));
+            Cerrojos cerrojos = objetivo.GetComponent<Cerrojos>();
+            Animaciones animaciones = objetivo.GetComponent<Animaciones>();
             foreach (string elemento in Escenas.elementos)
             {
-                Cerrojos cerrojos = objetivo.GetComponent<Cerrojos>();
-                Animaciones animaciones = objetivo.GetComponent<Animaciones>();
                 string cerrojosElemento = string.Join(" ", Escenas.Campo<GameObject[]>(cerrojos, "cerrojosBoton" + elemento)
                     .Select(cerrojo => (cerrojo.activeSelf ? "" : "oculto-") + NombreColor(cerrojo.GetComponent<Renderer>().material.color)));
                 pantalla.Append($"\n  {elemento,-6} halo {NombreColor(Escenas.Campo<GameObject>(cerrojos, "halo" + elemento).GetComponent<Light>().color),-8}"
