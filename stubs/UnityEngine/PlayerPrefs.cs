@@ -18,9 +18,9 @@ namespace UnityEngine
                 valores = new Dictionary<string, string>();
                 if (File.Exists(archivo))
                 {
-                    foreach (string linea in File.ReadAllLines(archivo).Where(linea => linea.Contains('=')))
+                    foreach (string[] par in File.ReadAllLines(archivo).Select(linea => linea.Split('=', 2)).Where(par => par.Length == 2))
                     {
-                        valores[linea.Substring(0, linea.IndexOf('='))] = linea.Substring(linea.IndexOf('=') + 1);
+                        valores[par[0]] = par[1];
                     }
                 }
             }
