@@ -26,6 +26,7 @@ public class JuegoPrincipal : MonoBehaviour {
 	private float tiempo;
 	private bool empezarJuego;
 	private bool cuentaAtras;
+	private bool avisoMostrado;
 	private int puntuacionTotal;
 
 	/// <summary>
@@ -280,9 +281,10 @@ combo=0;
 				}//fin if (int)temporizador<=0
 
 
-				//si algun cerrojo acumula 3 fallos aparece un mensaje de aviso
-				if(contFallosCerrojoMadera>= 3 ||contFallosCerrojoAgua>= 3 ||contFallosCerrojoFuego>= 3 ||contFallosCerrojoMetal>= 3 ||contFallosCerrojoTierra>= 3 ){
+				//si algun cerrojo acumula 3 fallos aparece una vez un mensaje de aviso
+				if(!avisoMostrado && (contFallosCerrojoMadera>= 3 ||contFallosCerrojoAgua>= 3 ||contFallosCerrojoFuego>= 3 ||contFallosCerrojoMetal>= 3 ||contFallosCerrojoTierra>= 3 )){
 
+					avisoMostrado = true;
 					GameObject.Find("ImageTarget").GetComponent<PanelInformacion>().actualizarMensaje("¡Sistema en peligro!");
 
 
@@ -344,6 +346,7 @@ combo=0;
 		empezarJuego=false;
 		cuentaAtras=true;
 		tiempo = 0;
+		avisoMostrado = false;
 
 		//Cuenta atras, empieza quitando 1 por el Start
 		temporizador= 11;
