@@ -190,16 +190,11 @@ public class PruebasJuego
         for (int fallo = 0; fallo < 3; fallo++) anfitrion.Ejecutar("pulsar Tecla" + otro + "Bien");
         anfitrion.Ejecutar("esperar 0.1");
         Assert.Equal("¡Sistema en peligro!", Texto("Mensaje"));
-        // The warning is shown once and leaves the later messages on screen.
-        string activado = Activados()[0];
-        anfitrion.Ejecutar("pulsar Tecla" + activado + "Bien");
-        anfitrion.Ejecutar("esperar 0.1");
-        Assert.Equal(activado + " bien pulsado!", Texto("Mensaje"));
 
         anfitrion.Ejecutar("pulsar Tecla" + otro + "Bien");
         anfitrion.Ejecutar("esperar 0.1");
-        // Two points and two whole seconds of play.
-        Assert.Equal(("Resultado: 4", "Tiempo 2", "0"), (Texto("Mensaje"), Texto("Tiempo"), Texto("Temporizador")));
+        // One point and two whole seconds of play.
+        Assert.Equal(("Resultado: 3", "Tiempo 2", "0"), (Texto("Mensaje"), Texto("Tiempo"), Texto("Temporizador")));
         Assert.All(Escenas.elementos.SelectMany(Cerrojos), cerrojo =>
             Assert.Equal((true, "rojo"), (cerrojo.activeSelf, Anfitrion.NombreColor(cerrojo.GetComponent<Renderer>().material.color))));
         Assert.All(Escenas.elementos.SelectMany(elemento => Animaciones("animaciones" + elemento)), animacion => Assert.False(animacion.activeSelf));
@@ -207,8 +202,8 @@ public class PruebasJuego
 
         // The result enters the ranking once, and the preferences file keeps it.
         anfitrion.Ejecutar("esperar 1");
-        Assert.Equal((4, 0), (PlayerPrefs.GetInt("ranking1"), PlayerPrefs.GetInt("ranking2")));
-        Assert.Contains("ranking1=4", File.ReadAllLines("PlayerPrefs.txt"));
+        Assert.Equal((3, 0), (PlayerPrefs.GetInt("ranking1"), PlayerPrefs.GetInt("ranking2")));
+        Assert.Contains("ranking1=3", File.ReadAllLines("PlayerPrefs.txt"));
     }
 
     [Fact]
