@@ -87,9 +87,6 @@ public class JuegoPrincipal : MonoBehaviour {
 				//realizamos una secuencia de cuenta atras, que termina en 0 donde comienza el juego
 
 				if ((int)temporizador == 10) {
-					
-					string tipo = PlayerPrefs.GetString ("tipoJuego");
-					string dif = PlayerPrefs.GetString ("dificultad");
 
 					GameObject.Find ("ImageTarget").GetComponent<PanelInformacion> ().actualizarMensaje ("Control the Qí!");
 
@@ -409,8 +406,8 @@ combo=0;
 		// allowed elements, which always holds with five elements and two excluded.
 		while (!res) {
 			// The integer overload of Range excludes the maximum, so this yields 1 to 5.
-			v1 = (int) UnityEngine.Random.Range (1, 6);
-			v2 = (int)UnityEngine.Random.Range (1, 6);
+			v1 = UnityEngine.Random.Range (1, 6);
+			v2 = UnityEngine.Random.Range (1, 6);
 			if (v1 != v2 && v1 != cerrojoAnterior1 && v1 != cerrojoAnterior2 && v2 != cerrojoAnterior1 && v2 != cerrojoAnterior2) {
 									res = true;
 							}
