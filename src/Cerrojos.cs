@@ -219,7 +219,7 @@ public class Cerrojos : MonoBehaviour
             {
                 cerrojo.SetActive(true);
             }
-            luzFuego.color = Color.green; ;
+            luzFuego.color = Color.green;
         }
         else if (numeroBoton == 4)
         {
@@ -274,7 +274,7 @@ public class Cerrojos : MonoBehaviour
             {
                 cerrojo.SetActive(false);
             }
-            luzMetal.color = Color.red; ;
+            luzMetal.color = Color.red;
         }
         else if (numeroBoton == 5)
         {
@@ -368,7 +368,7 @@ public class Cerrojos : MonoBehaviour
         }
         else if (numeroBoton == 3)
         {
-            luzFuego.color = new Color(1f, 165f / 255f, 0f); ;
+            luzFuego.color = new Color(1f, 165f / 255f, 0f);
         }
         else if (numeroBoton == 4)
         {
